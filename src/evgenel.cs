@@ -42,9 +42,9 @@ public class evgenel : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		Debug.Log("OLUMSAY "+olumsay);
-		// Win thresholds: levels 1-2 need 1 kill, 3-5 need 2, 6-10 need 3. Equality is tested, so
-		// a kill count that jumps past the target never triggers a win.
-		if (bolumadi=="1" && olumsay ==1){
+		// Win thresholds: levels 1-2 need 1 kill, 3-5 need 2, 6-10 need 3. At least the target is
+		// tested, so a kill count that jumps past it between two frames still wins.
+		if (bolumadi=="1" && olumsay >=1){
 			Gamemenu.SetBool ("Win", true);  
 			player.gameObject.GetComponent<FPSController>().enabled = false;	
 			player.gameObject.GetComponent<FPSInputControllerMobile>().enabled = false;
@@ -53,63 +53,63 @@ public class evgenel : MonoBehaviour {
 			// menucontrol reads on startup.
 			PlayerPrefs.SetInt ("Level2",1);
 		}		
-		else if (bolumadi=="2" && olumsay ==1){
+		else if (bolumadi=="2" && olumsay >=1){
 			Gamemenu.SetBool ("Win", true);  
 			player.gameObject.GetComponent<FPSController>().enabled = false;	
 			player.gameObject.GetComponent<FPSInputControllerMobile>().enabled = false;
 			silah.gameObject.GetComponent<Gun>().enabled = false;	
 			PlayerPrefs.SetInt ("Level3",1);
 		}		
-		else if (bolumadi=="3" && olumsay ==2){
+		else if (bolumadi=="3" && olumsay >=2){
 			Gamemenu.SetBool ("Win", true);  
 			player.gameObject.GetComponent<FPSController>().enabled = false;	
 			player.gameObject.GetComponent<FPSInputControllerMobile>().enabled = false;
 			silah.gameObject.GetComponent<Gun>().enabled = false;	
 			PlayerPrefs.SetInt ("Level4",1);
 		}		
-		else if (bolumadi=="4" && olumsay ==2){
+		else if (bolumadi=="4" && olumsay >=2){
 			Gamemenu.SetBool ("Win", true);  
 			player.gameObject.GetComponent<FPSController>().enabled = false;	
 			player.gameObject.GetComponent<FPSInputControllerMobile>().enabled = false;
 			silah.gameObject.GetComponent<Gun>().enabled = false;	
 			PlayerPrefs.SetInt ("Level5",1);
 		}		
-		else if (bolumadi=="5" && olumsay ==2){
+		else if (bolumadi=="5" && olumsay >=2){
 			Gamemenu.SetBool ("Win", true);  
 			player.gameObject.GetComponent<FPSController>().enabled = false;	
 			player.gameObject.GetComponent<FPSInputControllerMobile>().enabled = false;
 			silah.gameObject.GetComponent<Gun>().enabled = false;	
 			PlayerPrefs.SetInt ("Level6",1);
 		}
-		else if (bolumadi=="6" && olumsay ==3){
+		else if (bolumadi=="6" && olumsay >=3){
 			Gamemenu.SetBool ("Win", true);  
 			player.gameObject.GetComponent<FPSController>().enabled = false;	
 			player.gameObject.GetComponent<FPSInputControllerMobile>().enabled = false;
 			silah.gameObject.GetComponent<Gun>().enabled = false;	
 			PlayerPrefs.SetInt ("Level7",1);
 		}		
-		else if (bolumadi=="7" && olumsay ==3){
+		else if (bolumadi=="7" && olumsay >=3){
 			Gamemenu.SetBool ("Win", true);  
 			player.gameObject.GetComponent<FPSController>().enabled = false;	
 			player.gameObject.GetComponent<FPSInputControllerMobile>().enabled = false;
 			silah.gameObject.GetComponent<Gun>().enabled = false;	
 			PlayerPrefs.SetInt ("Level8",1);
 		}		
-		else if (bolumadi=="8" && olumsay ==3){
+		else if (bolumadi=="8" && olumsay >=3){
 			Gamemenu.SetBool ("Win", true);  
 			player.gameObject.GetComponent<FPSController>().enabled = false;	
 			player.gameObject.GetComponent<FPSInputControllerMobile>().enabled = false;
 			silah.gameObject.GetComponent<Gun>().enabled = false;	
 			PlayerPrefs.SetInt ("Level9",1);
 		}		
-		else if (bolumadi=="9" && olumsay ==3){
+		else if (bolumadi=="9" && olumsay >=3){
 			Gamemenu.SetBool ("Win", true);  
 			player.gameObject.GetComponent<FPSController>().enabled = false;	
 			player.gameObject.GetComponent<FPSInputControllerMobile>().enabled = false;
 			silah.gameObject.GetComponent<Gun>().enabled = false;	
 			PlayerPrefs.SetInt ("Level10",1);
 		}		
-		else if (bolumadi=="10" && olumsay ==3){
+		else if (bolumadi=="10" && olumsay >=3){
 			Gamemenu.SetBool ("Win", true);  
 			player.gameObject.GetComponent<FPSController>().enabled = false;	
 			player.gameObject.GetComponent<FPSInputControllerMobile>().enabled = false;

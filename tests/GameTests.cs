@@ -120,11 +120,17 @@ public class GameTests
 	public void WinRules()
 	{
 		// Below the target: no win.
+		PlayerPrefs.SetInt("Level4", 0);
 		evgenel level = StartLevel("3");
 		evgenel.olumsay = 1;
 		level.gameObject.SendMessage("Update");
 		Assert.False(level.Gamemenu.GetBool("Win"));
 		Assert.True(Playing(level));
+		// Past the target between two frames: still a win.
+		evgenel.olumsay = 3;
+		level.gameObject.SendMessage("Update");
+		Assert.True(level.Gamemenu.GetBool("Win"));
+		Assert.Equal(1, PlayerPrefs.GetInt("Level4"));
 		// The last level wins and unlocks nothing.
 		level = StartLevel("10");
 		evgenel.olumsay = 3;
