@@ -11,12 +11,14 @@ gonder spinner = null;
 evgenel level = null;
 List<Hit_Body[]> enemies = new List<Hit_Body[]>();
 
-T Make<T>(string name) where T : Component, new()
+GameObject Add(string name)
 {
 	GameObject gameObject = new GameObject(name);
 	scene.Add(gameObject);
-	return gameObject.AddComponent<T>();
+	return gameObject;
 }
+
+T Make<T>(string name) where T : Component, new() { return Add(name).AddComponent<T>(); }
 
 Hit_Body Part(GameObject root, float y, float damageMult, int suffix)
 {
@@ -39,7 +41,7 @@ void Load()
 		menu = animator.gameObject.AddComponent<menucontrol>();
 		menu.menu = animator;
 		for (int i = 2; i <= 10; i++)
-			typeof(menucontrol).GetField("level" + i).SetValue(menu, Make<Transform>("level" + i).gameObject);
+			typeof(menucontrol).GetField("level" + i).SetValue(menu, Add("level" + i));
 		spinner = Make<gonder>("spinner");
 	}
 	else
