@@ -39,6 +39,14 @@ public class GameTests
 		return level.player.GetComponent<FPSController>().enabled && level.player.GetComponent<FPSInputControllerMobile>().enabled && level.silah.GetComponent<Gun>().enabled;
 	}
 
+	// Runs one frame with that many kills; gives the Win flag.
+	static bool Won(evgenel level, int kills)
+	{
+		evgenel.olumsay = kills;
+		level.gameObject.SendMessage("Update");
+		return level.Gamemenu.GetBool("Win");
+	}
+
 	static string Output(Action action)
 	{
 		TextWriter console = Console.Out;
@@ -109,9 +117,7 @@ public class GameTests
 		Assert.True(Playing(level));
 		Assert.False(level.Gamemenu.GetBool("Win"));
 		Assert.False(level.Gamemenu.GetBool("Fail"));
-		evgenel.olumsay = 1;
-		level.gameObject.SendMessage("Update");
-		Assert.True(level.Gamemenu.GetBool("Win"));
+		Assert.True(Won(level, 1));
 		Assert.True(Frozen(level));
 		Assert.Equal(1, PlayerPrefs.GetInt("Level2"));
 	}
@@ -122,20 +128,14 @@ public class GameTests
 		// Below the target: no win.
 		PlayerPrefs.SetInt("Level4", 0);
 		evgenel level = StartLevel("3");
-		evgenel.olumsay = 1;
-		level.gameObject.SendMessage("Update");
-		Assert.False(level.Gamemenu.GetBool("Win"));
+		Assert.False(Won(level, 1));
 		Assert.True(Playing(level));
 		// Past the target between two frames: still a win.
-		evgenel.olumsay = 3;
-		level.gameObject.SendMessage("Update");
-		Assert.True(level.Gamemenu.GetBool("Win"));
+		Assert.True(Won(level, 3));
 		Assert.Equal(1, PlayerPrefs.GetInt("Level4"));
 		// The last level wins and unlocks nothing.
 		level = StartLevel("10");
-		evgenel.olumsay = 3;
-		level.gameObject.SendMessage("Update");
-		Assert.True(level.Gamemenu.GetBool("Win"));
+		Assert.True(Won(level, 3));
 		Assert.True(Frozen(level));
 		Assert.Equal(0, PlayerPrefs.GetInt("Level11"));
 	}
