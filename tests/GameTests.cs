@@ -29,14 +29,10 @@ public class GameTests
 		return level;
 	}
 
-	static bool Frozen(evgenel level)
+	// Whether FPSController, FPSInputControllerMobile and Gun are enabled.
+	static bool[] Controls(evgenel level)
 	{
-		return !level.player.GetComponent<FPSController>().enabled && !level.player.GetComponent<FPSInputControllerMobile>().enabled && !level.silah.GetComponent<Gun>().enabled;
-	}
-
-	static bool Playing(evgenel level)
-	{
-		return level.player.GetComponent<FPSController>().enabled && level.player.GetComponent<FPSInputControllerMobile>().enabled && level.silah.GetComponent<Gun>().enabled;
+		return new[] { level.player.GetComponent<FPSController>().enabled, level.player.GetComponent<FPSInputControllerMobile>().enabled, level.silah.GetComponent<Gun>().enabled };
 	}
 
 	// Runs one frame with that many kills; gives the Win flag.
@@ -114,11 +110,11 @@ public class GameTests
 		evgenel level = StartLevel("1");
 		Assert.Equal(0, evgenel.olumsay);
 		Assert.Equal("1", level.bolumadi);
-		Assert.True(Playing(level));
+		Assert.Equal(new[] { true, true, true }, Controls(level));
 		Assert.False(level.Gamemenu.GetBool("Win"));
 		Assert.False(level.Gamemenu.GetBool("Fail"));
 		Assert.True(Won(level, 1));
-		Assert.True(Frozen(level));
+		Assert.Equal(new[] { false, false, false }, Controls(level));
 		Assert.Equal(1, PlayerPrefs.GetInt("Level2"));
 	}
 
@@ -129,14 +125,14 @@ public class GameTests
 		PlayerPrefs.SetInt("Level4", 0);
 		evgenel level = StartLevel("3");
 		Assert.False(Won(level, 1));
-		Assert.True(Playing(level));
+		Assert.Equal(new[] { true, true, true }, Controls(level));
 		// Past the target between two frames: still a win.
 		Assert.True(Won(level, 3));
 		Assert.Equal(1, PlayerPrefs.GetInt("Level4"));
 		// The last level wins and unlocks nothing.
 		level = StartLevel("10");
 		Assert.True(Won(level, 3));
-		Assert.True(Frozen(level));
+		Assert.Equal(new[] { false, false, false }, Controls(level));
 		Assert.Equal(0, PlayerPrefs.GetInt("Level11"));
 	}
 
@@ -148,12 +144,12 @@ public class GameTests
 		level.gameObject.SendMessage("Update");
 		Assert.Equal(7, level.barGameObject.GetComponent<EnergyBar>().valueCurrent);
 		Assert.False(level.Gamemenu.GetBool("Fail"));
-		Assert.True(Playing(level));
+		Assert.Equal(new[] { true, true, true }, Controls(level));
 		evgenel.barguncel = 0;
 		level.gameObject.SendMessage("Update");
 		Assert.Equal(0, level.barGameObject.GetComponent<EnergyBar>().valueCurrent);
 		Assert.True(level.Gamemenu.GetBool("Fail"));
-		Assert.True(Frozen(level));
+		Assert.Equal(new[] { false, false, false }, Controls(level));
 	}
 
 	static Hit_Body Part(GameObject root)
