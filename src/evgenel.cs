@@ -115,7 +115,7 @@ public class evgenel : MonoBehaviour {
 			player.gameObject.GetComponent<FPSInputControllerMobile>().enabled = false;
 			silah.gameObject.GetComponent<Gun>().enabled = false;		
 		}
-    //enerji bari olayý
+    //enerji bari olayı
         EnergyBar bar = barGameObject.GetComponent<EnergyBar>();
         // Copies the shared energy value onto the bar every frame, so the bar only reflects
         // changes made to barguncel.
