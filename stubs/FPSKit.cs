@@ -14,7 +14,7 @@ public class Gun : MonoBehaviour { }
 public class DamageManager : MonoBehaviour {
 	public int hp = 100;
 
-	public void ApplyDamage(int damage, Vector3 velosity, float distance, int suffix) {
+	public void ApplyDamage(int damage, Vector3 velocity, float distance, int suffix) {
 		if (hp <= 0)
 			return;
 		hp -= damage;
